@@ -1,7 +1,6 @@
 // Plays the Unity player's part: sets the scene's objects up, calls Start once, runs a frame after
 // each button press read from standard input (e.g. "IncrementGold", "BuyGold 2") and prints the labels.
 using System;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -19,19 +18,20 @@ void Frame()
 }
 
 Frame();
+var flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 string line;
 while (!quit && (line = Console.ReadLine()) != null)
 {
     var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-    var flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
     var method = words.Length == 0 ? null : typeof(Game).GetMethod(words[0], flags) ?? typeof(GameNewMng).GetMethod(words[0], flags);
     object target = method?.DeclaringType == typeof(Game) ? game : manager;
     var count = method?.GetParameters().Length;
-    if (method == null || words.Length != count + 1 || (count == 1 && !int.TryParse(words[1], out _)))
+    var tier = 0;
+    if (method == null || words.Length != count + 1 || (count == 1 && !int.TryParse(words[1], out tier)))
     {
         Console.WriteLine($"no such button: {line}");
         continue;
     }
-    method.Invoke(target, words.Skip(1).Select(w => (object)int.Parse(w)).ToArray());
+    method.Invoke(target, count == 1 ? new object[] { tier } : null);
     Frame();
 }
